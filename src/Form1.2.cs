@@ -138,6 +138,7 @@ namespace vallelix
                 td.TakuId = SqlMng.getNewTakuId(td.BaseId, td.KaisenNo);
                 td.BlockNm = cols[0];
                 td.TakuNm = cols[1];
+                td.Biko = "";
                 if (bTag)
                 {
                     td.TeamNm_1 = cols[2];

@@ -34,7 +34,7 @@ namespace vallelix
             if (SqlMng.hyotype == SqlMng.hyoType.Tokuten ||
                 SqlMng.hyotype == SqlMng.hyoType.Katiten)
             {
-                itiran_datagrid.Columns[itiran_datagrid.ColumnCount-2].Width = 1;
+                itiran_datagrid.Columns[itiran_datagrid.ColumnCount-2].Width = 5;  // 列幅の最小値（1 では例外になる）
                 itiran_datagrid.Columns[itiran_datagrid.ColumnCount-1].Width = 80;
             }
 

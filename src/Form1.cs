@@ -268,15 +268,13 @@ namespace vallelix
             servChannel = null;
             m_msgKToS = null;
             m_msgSToK = null;
-            clientChannel = new IpcClientChannel();
-            ChannelServices.RegisterChannel(clientChannel, true);
+            //送受信兼用のチャンネルを一つだけ登録する（Monoでは送信用と受信用を別々に登録できない）
+            ChannelServices.RegisterChannel(new IpcChannel("galvovan_ShuffleToKakusa"), false);
             m_msgKToS = (ClassFileInfo)System.Activator.GetObject(
                         typeof(ClassFileInfo), "ipc://galvovan_kakusaToShuffle/message");
 
             //******************************
             //Shuffle!クラスからのメッセージ受け取り
-            servChannel = new IpcServerChannel("galvovan_ShuffleToKakusa");
-            ChannelServices.RegisterChannel(servChannel, true);
             m_msgSToK = new ClassFileInfo();
             m_msgSToK.OnTrance += new ClassFileInfo.CallEventHandler(m_msg_On_Shuffle);
             RemotingServices.Marshal(m_msgSToK, "message", typeof(ClassFileInfo));
@@ -517,7 +515,6 @@ namespace vallelix
         {
             menteTblDispose();
             dataTable = new DataTable();
-            dbGrid.DataSource = dataTable;
         }
 
         /// <summary>
@@ -529,6 +526,7 @@ namespace vallelix
         {
             dbMente_DataGridClear();
             SqlMng.fillDatatbl(dataTable, SqlMng.menteTbl.GROUP_MST);
+            dbGrid.DataSource = dataTable;  // 読込み後に結び付ける（Monoは後から足された列を表示しない）
             nowMenteTbl.Text = SqlMng.menteTblNmRon;
         }
 
@@ -541,6 +539,7 @@ namespace vallelix
         {
             dbMente_DataGridClear();
             SqlMng.fillDatatbl(dataTable, SqlMng.menteTbl.MEMBER_MST);
+            dbGrid.DataSource = dataTable;  // 読込み後に結び付ける（Monoは後から足された列を表示しない）
             nowMenteTbl.Text = SqlMng.menteTblNmRon;
         }
         /// <summary>
@@ -552,6 +551,7 @@ namespace vallelix
         {
             dbMente_DataGridClear();
             SqlMng.fillDatatbl(dataTable, SqlMng.menteTbl.KAISAI_MST);
+            dbGrid.DataSource = dataTable;  // 読込み後に結び付ける（Monoは後から足された列を表示しない）
             nowMenteTbl.Text = SqlMng.menteTblNmRon;
             
         }
@@ -564,6 +564,7 @@ namespace vallelix
         {
             dbMente_DataGridClear();
             SqlMng.fillDatatbl(dataTable, SqlMng.menteTbl.HEADER_TBL);
+            dbGrid.DataSource = dataTable;  // 読込み後に結び付ける（Monoは後から足された列を表示しない）
             nowMenteTbl.Text = SqlMng.menteTblNmRon;
         }
 
@@ -576,6 +577,7 @@ namespace vallelix
         {
             dbMente_DataGridClear();
             SqlMng.fillDatatbl(dataTable, SqlMng.menteTbl.KAISEN_TBL);
+            dbGrid.DataSource = dataTable;  // 読込み後に結び付ける（Monoは後から足された列を表示しない）
             nowMenteTbl.Text = SqlMng.menteTblNmRon;
         }
 
@@ -588,6 +590,7 @@ namespace vallelix
         {
             dbMente_DataGridClear();
             SqlMng.fillDatatbl(dataTable, SqlMng.menteTbl.TAKU_TBL);
+            dbGrid.DataSource = dataTable;  // 読込み後に結び付ける（Monoは後から足された列を表示しない）
             nowMenteTbl.Text = SqlMng.menteTblNmRon;
         }
         /// <summary>
@@ -721,10 +724,10 @@ namespace vallelix
                 team1Nm.Text = rec.TeamNm_1;
                 team2Nm.Text = rec.TeamNm_2;
             }
-            memNm_1.Text = rec.GalvovanNm_1;
-            memNm_2.Text = rec.GalvovanNm_2;
-            memNm_3.Text = rec.GalvovanNm_3;
-            memNm_4.Text = rec.GalvovanNm_4;
+            memNm_1.Text = rec.PaironNm_1;
+            memNm_2.Text = rec.PaironNm_2;
+            memNm_3.Text = rec.PaironNm_3;
+            memNm_4.Text = rec.PaironNm_4;
             tokuten_1.Text = rec.Tokuten_1.ToString();
             tokuten_2.Text = rec.Tokuten_2.ToString();
             tokuten_3.Text = rec.Tokuten_3.ToString();

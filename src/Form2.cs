@@ -30,13 +30,13 @@ namespace vallelix
             }
 
             dataTable = new DataTable();
-            // Bound before filling; the widths below need at least four columns once
-            // SqlMng.headerItiran returns.
-            headerItiran_grid.DataSource = dataTable;
-            headerItiran_grid.RowHeadersVisible = false;
 
             // 'ＤｂのSnpテーブルから表示をする
             SqlMng.headerItiran(dataTable);
+            // Bound after filling, so the grid has the four columns the widths below need (Mono
+            // does not add columns that appear after binding).
+            headerItiran_grid.DataSource = dataTable;
+            headerItiran_grid.RowHeadersVisible = false;
 
             // '列幅指定
             headerItiran_grid.Columns[0].Width = 65; // 'ＨｅａｄｅｒＩＤ

@@ -152,9 +152,9 @@ namespace vallelix {
             // the chosen path.
             String txt = DateTime.Now.ToString("yyyy年MM月dd日HH時mm分ss秒");
 
-            // The filter is PNG or GIF when init.p_gasitu is 2, otherwise PNG only; the folder is
-            // also passed by ref.
-            if (SqlMng.saveFileDialog(ref txt, (init.p_gasitu == 2) ? SqlMng.fileFilter.PNG_GIF : SqlMng.fileFilter.PNG, ref init.p_gazoFile, true)) {
+            // The filter is PNG when init.p_gasitu is 2, otherwise JPEG, as saveGazoData writes; the
+            // folder is also passed by ref.
+            if (SqlMng.saveFileDialog(ref txt, (init.p_gasitu == 2) ? SqlMng.fileFilter.PNG_F : SqlMng.fileFilter.JPG_F, ref init.p_gazoFile, true)) {
                 int kIdx = 0;
                 init.saveGazoData(txt, null, ref kIdx, this.kekkaGazo.BackgroundImage, false, 0);
                 msg2Form f2 = new msg2Form();

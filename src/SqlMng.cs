@@ -237,8 +237,28 @@ namespace vallelix
 
         public static void initSqlMng()
         {
+            // データベースがなければスキーマファイルから作成
+            createDb(paironDb, dbConn);
+            createDb(senrekiDb, dbRirekiConn);
             // データベースバージョン確認
             DBVer.initDbVer();
+        }
+
+        // データベースファイルを同名の .sql ファイル（バージョン0のスキーマ）から作成
+        private static void createDb(string dbFile, SQLiteConnection conn)
+        {
+            if (File.Exists(dbFile))
+            {
+                return;
+            }
+            Directory.CreateDirectory(g_dbFolder);
+            using (SQLiteCommand cmd = new SQLiteCommand(conn))
+            {
+                conn.Open();
+                cmd.CommandText = File.ReadAllText(Path.ChangeExtension(dbFile, ".sql"));
+                cmd.ExecuteNonQuery();
+                conn.Close();
+            }
         }
         // 開催区分の取得
         public static void makeKaisaiKbn(ComboBox cb)
@@ -379,7 +399,7 @@ namespace vallelix
             {
                 if (tbl.Trim() != "")
                 {
-                    cmd.CommandText = "VACUUM " + tbl + ";";
+                    cmd.CommandText = "VACUUM;";  // SQLite 3.15以降はテーブル名を付けられない
                     cmd.ExecuteNonQuery();
                 }
                 else
@@ -410,7 +430,7 @@ namespace vallelix
                 }
                 else if (tbl.Trim() != "")
                 {
-                    cmd.CommandText = "VACUUM " + tbl + ";";
+                    cmd.CommandText = "VACUUM;";  // SQLite 3.15以降はテーブル名を付けられない
                     cmd.ExecuteNonQuery();
                 }
             }

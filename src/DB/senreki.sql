@@ -1,0 +1,41 @@
+-- 対戦履歴データベース（senreki.db）のスキーマ：バージョン0の形。DBVerが追加の列をバージョン2まで加える。
+CREATE TABLE RIREKI_TBL (
+    RirekiDt   DATETIME NOT NULL,
+    KaisenDt   DATETIME NOT NULL,
+    BaseId     INTEGER NOT NULL DEFAULT 0,
+    KaisenNo   INTEGER NOT NULL DEFAULT 0,
+    TakuId     INTEGER NOT NULL DEFAULT 0,
+    BlockNm    VARCHAR(4),
+    TagFlg     VARCHAR(1) DEFAULT '0',
+    SubTitle   VARCHAR(100),
+    TakuNm     VARCHAR(40),
+    TeamNm_1   VARCHAR(40),
+    TeamNm_2   VARCHAR(40),
+    PaironNm_1 VARCHAR(40),
+    PaironNm_2 VARCHAR(40),
+    PaironNm_3 VARCHAR(40),
+    PaironNm_4 VARCHAR(40),
+    Tokuten_1  INTEGER DEFAULT 0,
+    Tokuten_2  INTEGER DEFAULT 0,
+    Tokuten_3  INTEGER DEFAULT 0,
+    Tokuten_4  INTEGER DEFAULT 0,
+    Katiten_1  INTEGER DEFAULT 0,
+    Katiten_2  INTEGER DEFAULT 0,
+    Katiten_3  INTEGER DEFAULT 0,
+    Katiten_4  INTEGER DEFAULT 0,
+    Jun_1      INTEGER DEFAULT 0,
+    Jun_2      INTEGER DEFAULT 0,
+    Jun_3      INTEGER DEFAULT 0,
+    Jun_4      INTEGER DEFAULT 0,
+    Biko       VARCHAR(100),
+    PRIMARY KEY (RirekiDt, KaisenDt, BaseId, KaisenNo, TakuId)
+);
+CREATE TABLE RIREKI_G_TBL (
+    RirekiDt   DATETIME NOT NULL,
+    KaisenDt   DATETIME NOT NULL,
+    BaseId     INTEGER NOT NULL DEFAULT 0,
+    KaisenNo   INTEGER NOT NULL DEFAULT 0,
+    TakuId     INTEGER NOT NULL DEFAULT 0,
+    GazoDt     BLOB,
+    PRIMARY KEY (RirekiDt, KaisenDt, BaseId, KaisenNo, TakuId)
+);
