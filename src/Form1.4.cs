@@ -235,7 +235,8 @@ namespace vallelix
 
         private void setColor(NumericUpDown num)
         {
-            if (num.Value <= 0)
+            // 入力中に Value を読むと Mono では打った桁が落ちるので、表示中の文字で判定する
+            if (!decimal.TryParse(num.Text, out decimal ten) || ten <= 0)
             {
                 num.ForeColor = Color.Red;
             }

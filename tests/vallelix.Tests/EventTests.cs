@@ -189,19 +189,28 @@ namespace vallelix.Tests
             int id = App.NewHeader("得点テスト");
             App.NewRound(id, 1, DateTime.Now);
             App.Call("taisenhyoDisp", id, 1, true);
-            decimal left = 0;
+            decimal left = 0, typedValue = 0;
             App.Answer(f =>
             {
                 NumericUpDown t2 = App.Get<NumericUpDown>(f, "tokuten_2");
                 t2.Value = 250;
                 App.CallOn(f, "numeric_tokutenLeave", t2, none);
                 left = t2.Value;
+                // キーで 25000 と打つ（１文字ごとに TextChanged）
+                NumericUpDown t3 = App.Get<NumericUpDown>(f, "tokuten_3");
+                foreach (string typed in new[] { "2", "25", "250", "2500", "25000" })
+                {
+                    t3.Controls.OfType<TextBox>().First().Text = typed;
+                }
+                App.CallOn(f, "numeric_tokutenLeave", t3, none);
+                typedValue = t3.Value;
                 App.Get<NumericUpDown>(f, "tokuten_1").Value = 12345;
                 App.CallOn(f, "updBtn_Click", null, none);
                 App.CallOn(f, "canBtn_Click", null, none);
             }, App.Result(DialogResult.OK));
             App.Call("taku_entryBtn_Click", null, none);
             Assert.Equal(25000m, left);
+            Assert.Equal(25000m, typedValue);
             Assert.Equal("得点入力エラー", App.shown[1]);
             Assert.Equal(0L, count("TAKU_TBL WHERE BaseId = @0", id));
         }

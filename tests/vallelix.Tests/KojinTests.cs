@@ -185,7 +185,7 @@ namespace vallelix.Tests
             Assert.Equal(0L, App.Scalar("SELECT Gasitu FROM TAKU_G_TBL WHERE BaseId = @0 AND KaisenNo = 1", id));
             Assert.Equal(0xFF, ((byte[])App.Scalar("SELECT GazoDt FROM TAKU_G_TBL WHERE BaseId = @0 AND KaisenNo = 1", id))[0]);
             Assert.Equal(2L, App.Scalar("SELECT Gasitu FROM TAKU_G_TBL WHERE BaseId = @0 AND KaisenNo = 2", id));
-            Assert.Equal(0L, App.Scalar("SELECT Gasitu FROM RIREKI_G_TBL WHERE RirekiDt < '2002'"));
+            Assert.Equal(0L, App.Scalar("SELECT Gasitu FROM RIREKI_G_TBL WHERE RirekiDt < '2002-01-01 00:00:00'"));
             App.Run(() => SqlMng.delKoGazoData(new DateTime(2001, 1, 1), new DateTime(2001, 1, 1), 0, 1, 1));
         }
 
