@@ -193,7 +193,6 @@ namespace vallelix
             this.katiten_4.Name = "katiten_4";
             this.katiten_4.Size = new System.Drawing.Size(53, 19);
             this.katiten_4.TabIndex = 16;
-            this.katiten_4.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.katiten_4.TextChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.katiten_4.ValueChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.katiten_4.Enter += new System.EventHandler(this.numeric_Enter);
@@ -222,7 +221,6 @@ namespace vallelix
             this.tokuten_4.Name = "tokuten_4";
             this.tokuten_4.Size = new System.Drawing.Size(64, 19);
             this.tokuten_4.TabIndex = 15;
-            this.tokuten_4.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tokuten_4.TextChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.tokuten_4.ValueChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.tokuten_4.Enter += new System.EventHandler(this.numeric_Enter);
@@ -405,7 +403,6 @@ namespace vallelix
             this.tokuten_1.Name = "tokuten_1";
             this.tokuten_1.Size = new System.Drawing.Size(64, 19);
             this.tokuten_1.TabIndex = 2;
-            this.tokuten_1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tokuten_1.TextChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.tokuten_1.ValueChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.tokuten_1.Enter += new System.EventHandler(this.numeric_Enter);
@@ -430,7 +427,6 @@ namespace vallelix
             this.katiten_1.Name = "katiten_1";
             this.katiten_1.Size = new System.Drawing.Size(53, 19);
             this.katiten_1.TabIndex = 3;
-            this.katiten_1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.katiten_1.TextChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.katiten_1.ValueChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.katiten_1.Enter += new System.EventHandler(this.numeric_Enter);
@@ -516,7 +512,6 @@ namespace vallelix
             this.tokuten_2.Name = "tokuten_2";
             this.tokuten_2.Size = new System.Drawing.Size(64, 19);
             this.tokuten_2.TabIndex = 6;
-            this.tokuten_2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tokuten_2.TextChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.tokuten_2.ValueChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.tokuten_2.Enter += new System.EventHandler(this.numeric_Enter);
@@ -541,7 +536,6 @@ namespace vallelix
             this.katiten_2.Name = "katiten_2";
             this.katiten_2.Size = new System.Drawing.Size(53, 19);
             this.katiten_2.TabIndex = 7;
-            this.katiten_2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.katiten_2.TextChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.katiten_2.ValueChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.katiten_2.Enter += new System.EventHandler(this.numeric_Enter);
@@ -591,7 +585,6 @@ namespace vallelix
             this.tokuten_3.Name = "tokuten_3";
             this.tokuten_3.Size = new System.Drawing.Size(64, 19);
             this.tokuten_3.TabIndex = 11;
-            this.tokuten_3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tokuten_3.TextChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.tokuten_3.ValueChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.tokuten_3.Enter += new System.EventHandler(this.numeric_Enter);
@@ -616,7 +609,6 @@ namespace vallelix
             this.katiten_3.Name = "katiten_3";
             this.katiten_3.Size = new System.Drawing.Size(53, 19);
             this.katiten_3.TabIndex = 12;
-            this.katiten_3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.katiten_3.TextChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.katiten_3.ValueChanged += new System.EventHandler(this.numeric_ValueChanged);
             this.katiten_3.Enter += new System.EventHandler(this.numeric_Enter);
