@@ -116,11 +116,14 @@ namespace vallelix.Tests
         public void PersonalListFiltersByPeriodAndNumbersNewestFirst()
         {
             DateTime old = SqlMng.getRangeDate(4).AddDays(3);
-            App.Run(() => SqlMng.instupdateKojinData(new SqlMng.SenrekiData
+            foreach (DateTime dt in new[] { old, old.AddDays(1) })
             {
-                RirekiDt = old, KaisenDt = old, KaisenNo = 1, TakuId = 1, SubTitle = "", TakuNm = "", TeamNm_1 = "", TeamNm_2 = "",
-                PaironNm_1 = "期間本人", PaironNm_2 = "", PaironNm_3 = "", PaironNm_4 = "", Biko = "", Jun_1 = 3
-            }));
+                App.Run(() => SqlMng.instupdateKojinData(new SqlMng.SenrekiData
+                {
+                    RirekiDt = dt, KaisenDt = dt, KaisenNo = 1, TakuId = 1, SubTitle = "", TakuNm = "", TeamNm_1 = "", TeamNm_2 = "",
+                    PaironNm_1 = "期間本人", PaironNm_2 = "", PaironNm_3 = "", PaironNm_4 = "", Biko = "", Jun_1 = 3
+                }));
+            }
             DataTable all = new DataTable(), recent = new DataTable(), four = new DataTable();
             App.Run(() =>
             {
@@ -133,7 +136,11 @@ namespace vallelix.Tests
             Assert.Equal("期間本人", four.Rows[four.Rows.Count - 1]["   対  象  者"]);
             Assert.Equal(1, four.Rows[four.Rows.Count - 1]["No"]);
             Assert.Equal(all.Rows.Count, all.Rows[0]["No"]);
-            App.Run(() => SqlMng.deleteKojinData(old, old, 0, 1, 1));
+            App.Run(() =>
+            {
+                SqlMng.deleteKojinData(old, old, 0, 1, 1);
+                SqlMng.deleteKojinData(old.AddDays(1), old.AddDays(1), 0, 1, 1);
+            });
         }
     }
 
