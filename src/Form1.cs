@@ -514,6 +514,7 @@ namespace vallelix
         private void dbMente_DataGridClear()
         {
             menteTblDispose();
+            //dbGrid へは読込み後に結び付ける（Monoは結び付け後に足された列を表示しない）
             dataTable = new DataTable();
         }
 
@@ -526,7 +527,7 @@ namespace vallelix
         {
             dbMente_DataGridClear();
             SqlMng.fillDatatbl(dataTable, SqlMng.menteTbl.GROUP_MST);
-            dbGrid.DataSource = dataTable;  // 読込み後に結び付ける（Monoは後から足された列を表示しない）
+            dbGrid.DataSource = dataTable;
             nowMenteTbl.Text = SqlMng.menteTblNmRon;
         }
 
@@ -539,7 +540,7 @@ namespace vallelix
         {
             dbMente_DataGridClear();
             SqlMng.fillDatatbl(dataTable, SqlMng.menteTbl.MEMBER_MST);
-            dbGrid.DataSource = dataTable;  // 読込み後に結び付ける（Monoは後から足された列を表示しない）
+            dbGrid.DataSource = dataTable;
             nowMenteTbl.Text = SqlMng.menteTblNmRon;
         }
         /// <summary>
@@ -551,7 +552,7 @@ namespace vallelix
         {
             dbMente_DataGridClear();
             SqlMng.fillDatatbl(dataTable, SqlMng.menteTbl.KAISAI_MST);
-            dbGrid.DataSource = dataTable;  // 読込み後に結び付ける（Monoは後から足された列を表示しない）
+            dbGrid.DataSource = dataTable;
             nowMenteTbl.Text = SqlMng.menteTblNmRon;
             
         }
@@ -564,7 +565,7 @@ namespace vallelix
         {
             dbMente_DataGridClear();
             SqlMng.fillDatatbl(dataTable, SqlMng.menteTbl.HEADER_TBL);
-            dbGrid.DataSource = dataTable;  // 読込み後に結び付ける（Monoは後から足された列を表示しない）
+            dbGrid.DataSource = dataTable;
             nowMenteTbl.Text = SqlMng.menteTblNmRon;
         }
 
@@ -577,7 +578,7 @@ namespace vallelix
         {
             dbMente_DataGridClear();
             SqlMng.fillDatatbl(dataTable, SqlMng.menteTbl.KAISEN_TBL);
-            dbGrid.DataSource = dataTable;  // 読込み後に結び付ける（Monoは後から足された列を表示しない）
+            dbGrid.DataSource = dataTable;
             nowMenteTbl.Text = SqlMng.menteTblNmRon;
         }
 
@@ -590,7 +591,7 @@ namespace vallelix
         {
             dbMente_DataGridClear();
             SqlMng.fillDatatbl(dataTable, SqlMng.menteTbl.TAKU_TBL);
-            dbGrid.DataSource = dataTable;  // 読込み後に結び付ける（Monoは後から足された列を表示しない）
+            dbGrid.DataSource = dataTable;
             nowMenteTbl.Text = SqlMng.menteTblNmRon;
         }
         /// <summary>
