@@ -31,7 +31,6 @@ namespace Chusen
         private static List<string> g_names = new List<string>();   // 抽選する名前（個人名またはチーム名）
         private static bool g_tag = false;                          // タッグ戦
         private static string g_outDir = null;                      // 抽選結果ファイルの出力フォルダ
-        private static int g_wait = 1;                              // 返信までの待ち秒数
         private static Random g_rnd;
         private static readonly object g_lock = new object();
 
@@ -41,8 +40,6 @@ namespace Chusen
             {
                 try { Console.OutputEncoding = new UTF8Encoding(false); } catch (Exception) { }
             }
-            int seed = Environment.TickCount;
-            bool bSeed = false;
 
             /// 引数の解析
             try
@@ -53,8 +50,6 @@ namespace Chusen
                     if (a == "--tag") { g_tag = true; }
                     else if (a == "--out") { g_outDir = args[++i]; }
                     else if (a == "--prog") { g_outDir = Path.Combine(args[++i], "抽選結果"); }
-                    else if (a == "--wait") { g_wait = int.Parse(args[++i]); }
-                    else if (a == "--seed") { seed = int.Parse(args[++i]); bSeed = true; }
                     else if (a == "-h" || a == "--help") { usage(); return 0; }
                     else if (a.StartsWith("--")) { throw new ArgumentException("不明なスイッチ: " + a); }
                     else if (File.Exists(a))
@@ -86,7 +81,7 @@ namespace Chusen
                 g_outDir = "抽選結果";
             }
             g_outDir = Path.GetFullPath(g_outDir);
-            g_rnd = new Random(seed);
+            g_rnd = new Random();
 
             /// 受信用チャンネルの登録（送受信兼用のチャンネルを一つだけ、Monoでは別々に登録できない）
             try
@@ -105,8 +100,7 @@ namespace Chusen
             }
 
             Console.WriteLine("抽選プログラム（代わり）起動: ipc://" + c_ServPort + "/message で待機中");
-            Console.WriteLine("  " + (g_tag ? "タッグ戦 " + g_names.Count + "チーム" : "個人戦 " + g_names.Count + "名")
-                + (bSeed ? "  seed=" + seed : "") + "  出力先: " + g_outDir);
+            Console.WriteLine("  " + (g_tag ? "タッグ戦 " + g_names.Count + "チーム" : "個人戦 " + g_names.Count + "名") + "  出力先: " + g_outDir);
             Console.WriteLine("  Enter で終了します。");
 
             /// Enter で終了（標準入力が無い場合はkillされるまで待つ）
@@ -120,13 +114,11 @@ namespace Chusen
         private static void usage()
         {
             Console.Error.WriteLine(
-                "使い方: mono Chusen.exe [--tag] [--out DIR | --prog DIR] [--wait 秒] [--seed N] 名前ファイル|名前 ...\n" +
+                "使い方: mono Chusen.exe [--tag] [--out DIR | --prog DIR] 名前ファイル|名前 ...\n" +
                 "  名前ファイル  １行に１名（UTF-8）。存在するファイル名はファイルとして読み、それ以外は名前とみなす\n" +
                 "  --tag         タッグ戦（名前はチーム名、１卓２チーム）。既定は個人戦（１卓４名）\n" +
                 "  --out DIR     抽選結果ファイルの出力フォルダ（既定: カレントフォルダの 抽選結果）\n" +
                 "  --prog DIR    本プログラム（vallelix.exe）のフォルダ。DIR/抽選結果 に出力する\n" +
-                "  --wait 秒     チケット受信から抽選結果送信までの待ち（既定 1）\n" +
-                "  --seed N      乱数の種（既定は時刻）\n" +
                 "卓は最大32卓。４名（２チーム）に満たない余りは抽選から外します。Enter で終了。");
         }
 
@@ -159,7 +151,7 @@ namespace Chusen
         /// </summary>
         private static void drawAndSend(int id, string title)
         {
-            Thread.Sleep(Math.Max(0, g_wait) * 1000);
+            Thread.Sleep(1000);  // チケットの呼び出しが戻ってから返信する
             lock (g_lock)
             {
                 int unit = g_tag ? 2 : 4;
