@@ -338,6 +338,7 @@ namespace vallelix
             if (stKojin.PaironNm_1.Trim() == "")
             {
                 System.Windows.Forms.MessageBox.Show("対象者名が未入力です。", "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                if (ko_bNew) ko_noLbl.Text = "0";
                 return;
             }
 
@@ -418,6 +419,7 @@ namespace vallelix
             {
                 System.Windows.Forms.MessageBox.Show("得点は１００点単位で入力して下さい。",
                                                      "得点入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                if (ko_bNew) ko_noLbl.Text = "0";
             }
 
         }

@@ -70,18 +70,34 @@ namespace vallelix.Tests
             Assert.Equal(0L, App.Scalar("SELECT count(*) FROM RIREKI_G_TBL"));
         }
 
-        // J15: 対象者名のない記録と100点単位でない得点は、それぞれのメッセージで断る
+        // J15: 対象者名のない記録と100点単位でない得点は、それぞれのメッセージで断る。
+        // 断られた記録は新規のままで、直して保存すれば一度だけ登録されて一覧の先頭に出る
         [Fact]
-        public void RecordWithoutNameOrWithOddScoreIsRefused()
+        public void RefusedRecordIsSavedAsNewOnceCorrected()
         {
-            fill("", 32000, 1);
-            App.Answer(App.Result(DialogResult.OK));
-            App.Call("ko_updateBtn_Click", null, none);
-            fill("端数本人", 32050, 1);
-            App.Answer(App.Result(DialogResult.OK));
-            App.Call("ko_updateBtn_Click", null, none);
-            Assert.Equal(new[] { "得点入力エラー" }, App.shown);
-            Assert.Equal(0L, records("端数本人"));
+            DataGridView grid = App.Get<DataGridView>("kojinDataGrid");
+            foreach (string me in new[] { "訂正本人", "端数本人" })
+            {
+                bool noName = me == "訂正本人";
+                fill(noName ? "" : me, noName ? 32000 : 32050, 4);
+                int rows = grid.RowCount;
+                App.Answer(App.Result(DialogResult.OK));
+                App.Call("ko_updateBtn_Click", null, none);
+                Assert.Equal(new[] { noName ? "入力エラー" : "得点入力エラー" }, App.shown);
+                Assert.Equal(0L, records(me));
+
+                App.Run(() =>
+                {
+                    App.Get<TextBox>("ko_Tmem").Text = me;
+                    App.Get<NumericUpDown>("ko_Ttokuten").Value = 32000;
+                });
+                App.Answer();
+                App.Call("ko_updateBtn_Click", null, none);
+                Assert.Empty(App.shown);
+                Assert.Equal(1L, records(me));
+                Assert.Equal(rows + 1, grid.RowCount);
+                Assert.Equal(me, grid.Rows[0].Cells["   対  象  者"].Value);
+            }
             Assert.Equal(0L, records(""));
         }
 
