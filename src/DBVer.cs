@@ -94,12 +94,13 @@ namespace vallelix
             Boolean fRst = false;
 
             SqlMng.dbConn.Open();
+            // One transaction wraps the step, so a failing statement also takes back the columns
+            // added before it and the step can run again on the next start.
+            SQLiteTransaction tran = SqlMng.dbConn.BeginTransaction();
             using (SQLiteCommand command = new SQLiteCommand(SqlMng.dbConn))
             {
                 command.CommandText = "ALTER TABLE KAISEN_TBL ADD COLUMN Tonpu  INTEGER DEFAULT 0;";
-                // Each following statement runs only while every earlier one succeeded; no
-                // transaction wraps them, so columns added before a failing statement stay in the
-                // table.
+                // Each following statement runs only while every earlier one succeeded.
                 fRst = execCommand(command);
 
                 if (fRst == true)
@@ -170,6 +171,7 @@ namespace vallelix
                     }
                 }
             }
+            if (fRst == true) { tran.Commit(); } else { tran.Rollback(); }
             SqlMng.dbConn.Close();
 
             return fRst;

@@ -622,9 +622,10 @@ namespace vallelix
 
         private void close_capture(object sender, EventArgs e)
         {
-            b_capture = g_capForm.b_shot;
-            if (b_capture)
+            // 撮影を取り消したときは、落とした画像などそれまでの画像と b_capture を残す
+            if (g_capForm.b_shot)
             {
+                b_capture = true;
                 this.ko_taisenGazo.BackgroundImage = g_capForm.img;
             }
 
@@ -650,9 +651,19 @@ namespace vallelix
             string[] filePaths = (string[])e.Data.GetData(DataFormats.FileDrop);
             Bitmap image = null;
 
-            image = new Bitmap(filePaths[0]);
-            ko_taisenGazo.BackgroundImage = image;
-            b_capture = true;
+            // 画像でないファイルは無視する。ファイルを掴んだままにしないよう写しを使う
+            try
+            {
+                using (Bitmap file = new Bitmap(filePaths[0]))
+                {
+                    image = new Bitmap(file);
+                }
+                ko_taisenGazo.BackgroundImage = image;
+                b_capture = true;
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void ko_gazoClrBtn_Click(object sender, EventArgs e)

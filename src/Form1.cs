@@ -645,7 +645,7 @@ namespace vallelix
                 if (SqlMng.readFileDialog(ref filenm,
                         SqlMng.fileFilter.CSV_F, ref init.p_inputfile, false))
                 {
-                    if (SqlMng.csvToDataTable(filenm, dataTable, true, false))
+                    if (SqlMng.csvToDataTable(filenm, dataTable, true, true))
                     {
                         MessageBox.Show("読み込み完了。" +
                             "\r\nＤＢへの反映は別途「メンテ中テーブルをDBへ反映」ボタンを押下して下さい。");

@@ -443,9 +443,10 @@ namespace vallelix
 
         private void close_capture(object sender, EventArgs e)
         {
-            b_capture = g_capForm.b_shot;
-            if (b_capture)
+            // 撮影を取り消したときは、落とした画像などそれまでの画像と b_capture を残す
+            if (g_capForm.b_shot)
             {
+                b_capture = true;
                 taisenGazo.BackgroundImage = g_capForm.img;
             }
 
@@ -472,10 +473,20 @@ namespace vallelix
             string[] filepaths = (string[])e.Data.GetData(DataFormats.FileDrop);
             Bitmap bmp = null;
 
-            bmp = new Bitmap(filepaths[0]);
+            // 画像でないファイルは無視する。ファイルを掴んだままにしないよう写しを使う
+            try
+            {
+                using (Bitmap file = new Bitmap(filepaths[0]))
+                {
+                    bmp = new Bitmap(file);
+                }
 
-            taisenGazo.BackgroundImage = bmp;
-            b_capture = true;
+                taisenGazo.BackgroundImage = bmp;
+                b_capture = true;
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void gazoClrBtn_Click(object sender, EventArgs e)

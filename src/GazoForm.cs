@@ -120,9 +120,9 @@ namespace vallelix {
 
         private void close_capture(object sender, EventArgs e) {
             // The captured image is taken only when b_shot is true; otherwise the current image
-            // stays.
-            b_capture = g_capForm.b_shot;
-            if (b_capture) {
+            // and b_capture stay, so a dropped image is still applied after a cancelled capture.
+            if (g_capForm.b_shot) {
+                b_capture = true;
                 this.kekkaGazo.BackgroundImage = (Image)g_capForm.img;
             }
             // Disposing and clearing the static field makes the next capture click build a fresh
@@ -235,9 +235,12 @@ namespace vallelix {
             String[] fileName = (String[])e.Data.GetData(DataFormats.FileDrop);
             Bitmap bitmap = null;
             try {
-                // Only the first dropped file is used; if it cannot be loaded as a bitmap, the
-                // image and b_capture stay unchanged.
-                bitmap = new Bitmap(fileName[0]);
+                // Only the first dropped file is used, and a copy of it is kept so that the file is
+                // not locked; if it cannot be loaded as a bitmap, the image and b_capture stay
+                // unchanged.
+                using (Bitmap file = new Bitmap(fileName[0])) {
+                    bitmap = new Bitmap(file);
+                }
                 this.kekkaGazo.BackgroundImage = bitmap;
                 this.b_capture = true;
             } catch (Exception) {
@@ -264,6 +267,7 @@ namespace vallelix {
                 } catch (Exception) {
                 }
             }
+            fi.Refresh();
             if (fi.Exists) { return false; }
             return true;
         }
@@ -372,6 +376,8 @@ namespace vallelix {
         /// 閉じるボタンクリック
         /// </summary>
         private void closeBtn_Click(object sender, EventArgs e) {
+            // The close timer is disposed here, so it stops ticking once the form closes.
+            if (this.openTimer != null) { this.openTimer.Dispose(); }
             msg2Form.setYn = false;
             this.Close();
         }

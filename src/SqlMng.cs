@@ -308,8 +308,15 @@ namespace vallelix
 
             dbAdapter = new SQLiteDataAdapter("SELECT * FROM " + menteTblNm, dbConn);
             SqlMng.dbConn.Open();
-            dbAdapter.Fill(dataTbl);
-            SqlMng.dbConn.Close();
+            // 失敗しても接続は閉じる（開いたままだと以後の Open がすべて失敗する）
+            try
+            {
+                dbAdapter.Fill(dataTbl);
+            }
+            finally
+            {
+                SqlMng.dbConn.Close();
+            }
             csvRead = false;
         }
 
@@ -363,8 +370,15 @@ namespace vallelix
             }
             SQLiteCommandBuilder sqlbuilder = new SQLiteCommandBuilder(dbAdapter);
             SqlMng.dbConn.Open();
-            dbAdapter.Update(dataTbl);
-            SqlMng.dbConn.Close();
+            // キー重複などで失敗しても接続は閉じる
+            try
+            {
+                dbAdapter.Update(dataTbl);
+            }
+            finally
+            {
+                SqlMng.dbConn.Close();
+            }
             sqlbuilder.Dispose();
             csvRead = false;
             // テーブルのvaccum実行
@@ -476,7 +490,7 @@ namespace vallelix
                 {
                     foreach (DataColumn col in dt.Columns)
                     {
-                        sw.Write(delim + col.ToString().Replace("\"", "\"\""));
+                        sw.Write(delim + csvField(col.ToString()));
                         delim = c_delimStr;
                     }
                     sw.WriteLine();
@@ -489,7 +503,7 @@ namespace vallelix
                     {
                         if (listObject.Exists(t => t == i))
                         {
-                            sw.Write(delim + row[i].ToString().Replace("\"", "\"\""));
+                            sw.Write(delim + csvField(row[i].ToString()));
                         }
                         delim = c_delimStr;
                     }
@@ -497,6 +511,13 @@ namespace vallelix
                 }
             }
             return true;
+        }
+
+        // CSVの１項目：引用符は二重にし、区切り・引用符・改行を含むときは引用符で囲む
+        private static string csvField(string str)
+        {
+            str = str.Replace("\"", "\"\"");
+            return (str.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0) ? str : "\"" + str + "\"";
         }
 
         public static bool csvToDataTable(string filepath, DataTable dt, bool header, bool quote)
@@ -508,32 +529,34 @@ namespace vallelix
                 MessageBox.Show("読み込むファイルが見つかりませんでした。\r\n" + filepath + "\r\n 処理を中断します。");
                 return false;
             }
-            TextFieldParser parser = new TextFieldParser(filepath, Encoding.GetEncoding("Shift_JIS"));
-            parser.TextFieldType = FieldType.Delimited;
-            parser.SetDelimiters(c_delimStr);
-            parser.HasFieldsEnclosedInQuotes = quote;
-            dt.Clear();
-            bool firstLine = true;
-            while (!parser.EndOfData)
+            using (TextFieldParser parser = new TextFieldParser(filepath, Encoding.GetEncoding("Shift_JIS")))
             {
-                string[] values = parser.ReadFields();
-                int clm = dt.Columns.Count;   
+                parser.TextFieldType = FieldType.Delimited;
+                parser.SetDelimiters(c_delimStr);
+                parser.HasFieldsEnclosedInQuotes = quote;
+                dt.Clear();
+                bool firstLine = true;
+                while (!parser.EndOfData)
+                {
+                    string[] values = parser.ReadFields();
+                    int clm = dt.Columns.Count;   
 
-                // ヘッダー行は読み飛ばす
-                if (header && firstLine)
-                {
+                    // ヘッダー行は読み飛ばす
+                    if (header && firstLine)
+                    {
+                        firstLine = false;
+                        continue;
+                    }
                     firstLine = false;
-                    continue;
+                    DataRow row = dt.NewRow();
+                    // 項目の足りない行は、ない項目を空のままにする
+                    for (int i = 0; i < clm && i < values.Length; i++)
+                    {
+                        row[i] = values[i];
+                    }
+                    dt.Rows.Add(row);
                 }
-                firstLine = false;
-                DataRow row = dt.NewRow();
-                for (int i = 0; i < clm;i++)
-                {
-                    row[i] = values[i];
-                }
-                dt.Rows.Add(row);
             }
-            parser.Dispose();
             csvRead = true;
             return true;
         }
@@ -2046,6 +2069,7 @@ namespace vallelix
                         Image img = (Image)ict.ConvertFrom(gd.Gazo);
                         System.IO.MemoryStream mst = new System.IO.MemoryStream();
                         init.saveGazoData("", mst, ref gd.Gasitu, img, true, gasitu);
+                        img.Dispose();
                         gd.Gazo = mst.ToArray();
                         mst.Dispose();
                         mst = null;
@@ -2113,6 +2137,7 @@ namespace vallelix
                         Image img = (Image)ict.ConvertFrom(gd.Gazo);
                         System.IO.MemoryStream mst = new System.IO.MemoryStream();
                         init.saveGazoData("", mst, ref gd.Gasitu, img, true, gasitu);
+                        img.Dispose();
                         gd.Gazo = mst.ToArray();
                         mst.Dispose();
                         mst = null;

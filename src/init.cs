@@ -60,11 +60,11 @@ namespace vallelix
         /// </summary>
         public static Boolean IsNumeric(String stTarget)
         {
-            double d;
+            Int32 d;
 
-            // NumberStyles.Any with a null provider uses the current culture, so signs, thousands
-            // separators, decimal points and currency symbols are all accepted here.
-            return double.TryParse(stTarget, System.Globalization.NumberStyles.Any, null ,out d);
+            // Every caller reads the value with Int32.Parse next, so only what it accepts counts:
+            // decimal points, thousands separators and exponents are refused here.
+            return Int32.TryParse(stTarget, out d);
         }
 
         /// <summary>
@@ -449,9 +449,10 @@ namespace vallelix
                 // explorer.exe are compared.
                 foreach (IWebBrowser2 ie in shellwindow)
                 {
-                    if (Path.GetFileName(ie.FullName).ToUpper() == "EXPLORER.EXE")
+                    // A window on a virtual folder such as PC has no URL and is skipped.
+                    System.Uri uri;
+                    if (Path.GetFileName(ie.FullName).ToUpper() == "EXPLORER.EXE" && System.Uri.TryCreate(ie.LocationURL, UriKind.Absolute, out uri))
                     {
-                        System.Uri uri        = new System.Uri(ie.LocationURL);
                         String     uriLocPath = uri.LocalPath;
                         // Exact string comparison: a different letter case or a trailing backslash
                         // counts as a different folder, and a new window is opened instead.
@@ -482,13 +483,13 @@ namespace vallelix
                         {
                             Directory.CreateDirectory(p_gazoFile);
                             System.Diagnostics.Process.Start("EXPLORER.EXE", p_gazoFile);
-                            // If creation fails, stPath still holds p_gazoFile from the start, so
-                            // only the "No" answer returns "".
                             stPath = p_gazoFile;
                         }
                         catch (Exception)
                         {
                             MessageBox.Show("フォルダーが作成できませんでした。 \r\n設定の内容を確認してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            // Like the "No" answer, "" tells the caller no usable folder was opened.
+                            stPath = "";
                         }
                     }
                     else

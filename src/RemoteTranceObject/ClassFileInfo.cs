@@ -12,6 +12,10 @@ namespace RemoteTranceObject
 		/// <param name="e"Id,title,tagflg,block,takusu,kumiObjStr></param>
 		public delegate void CallEventHandler(ClassFileInfoEventArg e);
 
+		/// <summary>
+		/// イベント引数（遠隔のクライアントへ値で渡すためシリアル化可能にする）
+		/// </summary>
+		[Serializable]
 		public class ClassFileInfoEventArg : EventArgs
 		{
 			/// <summary>

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -99,6 +101,17 @@ namespace vallelix.Tests
                 name.Text = path;
                 ((Button)f.AcceptButton).PerformClick();
             };
+        }
+
+        /// <summary>指定の大きさの PNG ファイルを作り、それを落とすドラッグの引数を返す</summary>
+        public static DragEventArgs Drop(int w, int h)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+            using (Bitmap b = new Bitmap(w, h))
+            {
+                b.Save(file, ImageFormat.Png);
+            }
+            return new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
         }
 
         public static IEnumerable<Control> Controls(Control c)

@@ -247,7 +247,7 @@ namespace vallelix.Tests
             Assert.Equal(0L, count("TAKU_G_TBL WHERE BaseId = @0", id));
         }
 
-        // J10: 画像フォーム（GazoForm）に落としたファイルが適用で卓の画像になる
+        // J10: 画像フォーム（GazoForm）や卓の画面に落としたファイルは、キャプチャーを取り消しても適用で卓の画像になる
         [Fact]
         public void FileDroppedOnTheImageFormBecomesTheTableImage()
         {
@@ -255,21 +255,33 @@ namespace vallelix.Tests
             App.NewRound(id, 1, DateTime.Now);
             App.NewTaku(id, 1, 1, new[] { "a", "b", "c", "d" }, new int[4], new int[4], new int[4]);
             App.Call("taisenhyoDisp", id, 1, true);
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
-            new Bitmap(40, 30).Save(file, System.Drawing.Imaging.ImageFormat.Png);
             App.Answer(f =>
             {
                 App.CallOn(f, "taisenGazo_MouseDoubleClick", null, null);
                 App.CallOn(f, "updBtn_Click", null, none);
             }, f =>
             {
-                DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
-                App.CallOn(f, "kekkaGazo_DragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                App.CallOn(f, "kekkaGazo_DragDrop", null, App.Drop(40, 30));
+                App.CallOn(f, "capBtn_Click", null, none);
                 App.CallOn(f, "upBtn_Click", null, none);
-            });
+            }, f => App.CallOn(f, "cancelBtn_Click", null, none));
             App.Call("taisen_datagrid_MouseDoubleClick", null, null);
+            Assert.Equal(new Size(40, 30), gazoSize(id));
+
+            App.Answer(f =>
+            {
+                App.CallOn(f, "taisenGazo_DragDrop", null, App.Drop(50, 20));
+                App.CallOn(f, "gazoBtn_Click", null, none);
+                App.CallOn(f, "updBtn_Click", null, none);
+            }, f => App.CallOn(f, "cancelBtn_Click", null, none));
+            App.Call("taisen_datagrid_MouseDoubleClick", null, null);
+            Assert.Equal(new Size(50, 20), gazoSize(id));
+        }
+
+        private static Size gazoSize(int id)
+        {
             byte[] gazo = (byte[])App.Scalar("SELECT GazoDt FROM TAKU_G_TBL WHERE BaseId = @0", id);
-            Assert.Equal(new Size(40, 30), Image.FromStream(new MemoryStream(gazo)).Size);
+            return Image.FromStream(new MemoryStream(gazo)).Size;
         }
     }
 }

@@ -101,6 +101,24 @@ namespace vallelix.Tests
             Assert.Equal(0L, records(""));
         }
 
+        // J15: 落とした画像は、キャプチャーを取り消しても記録とともに保存される
+        [Fact]
+        public void DroppedImageIsSavedAfterACancelledCapture()
+        {
+            long gazo = (long)App.Scalar("SELECT count(*) FROM RIREKI_G_TBL");
+            fill("画像本人", 32000, 4);
+            App.Call("ko_taisenGazo_DragDrop", null, App.Drop(40, 30));
+            App.Answer(f => App.CallOn(f, "cancelBtn_Click", null, none));
+            App.Call("ko_gazoBtn_Click", null, none);
+            App.Answer();
+            App.Call("ko_updateBtn_Click", null, none);
+            Assert.Equal(gazo + 1, App.Scalar("SELECT count(*) FROM RIREKI_G_TBL"));
+
+            App.Answer(App.Result(DialogResult.Yes));
+            App.Call("ko_delBtn_Click", null, none);
+            Assert.Equal(0L, records("画像本人"));
+        }
+
         // J15: 名前欄から Form4 でメンバーを、備考欄から BikoItiran で以前の備考を選ぶ
         [Fact]
         public void MemberAndRemarkArePickedFromTheirLists()

@@ -87,6 +87,35 @@ namespace vallelix.Tests
             Assert.Equal(2, App.Get<DataGridView>("taisen_datagrid").RowCount);
         }
 
+        // J13: 抽選のイベント引数は、別のドメインで購読している相手にも値で届く
+        [Fact]
+        public void DrawEventReachesASubscriberInAnotherDomain()
+        {
+            AppDomain other = AppDomain.CreateDomain("shuffle", null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(typeof(Uketori).Assembly.Location) });
+            try
+            {
+                ClassFileInfo info = (ClassFileInfo)other.CreateInstanceAndUnwrap(typeof(ClassFileInfo).Assembly.FullName, typeof(ClassFileInfo).FullName);
+                Uketori uke = new Uketori();
+                info.OnTrance += uke.On;
+                info.DataTrance(7, "別ドメイン", false, 1, 1, new string[32]);
+                Assert.Equal("別ドメイン", uke.title);
+            }
+            finally
+            {
+                AppDomain.Unload(other);
+            }
+        }
+
+        public class Uketori : MarshalByRefObject
+        {
+            public string title;
+
+            public void On(ClassFileInfo.ClassFileInfoEventArg e)
+            {
+                title = e.Title;
+            }
+        }
+
         // J13: 抽選プログラムが動いていなければチケットの送信失敗を知らせ、ヘッダーは確保しない
         [Fact]
         public void TicketWithoutTheDrawProgramIsReported()
