@@ -529,33 +529,32 @@ namespace vallelix
                 MessageBox.Show("読み込むファイルが見つかりませんでした。\r\n" + filepath + "\r\n 処理を中断します。");
                 return false;
             }
-            using (TextFieldParser parser = new TextFieldParser(filepath, Encoding.GetEncoding("Shift_JIS")))
+            // 途中で例外になってもファイルを閉じるよう using で宣言する
+            using TextFieldParser parser = new TextFieldParser(filepath, Encoding.GetEncoding("Shift_JIS"));
+            parser.TextFieldType = FieldType.Delimited;
+            parser.SetDelimiters(c_delimStr);
+            parser.HasFieldsEnclosedInQuotes = quote;
+            dt.Clear();
+            bool firstLine = true;
+            while (!parser.EndOfData)
             {
-                parser.TextFieldType = FieldType.Delimited;
-                parser.SetDelimiters(c_delimStr);
-                parser.HasFieldsEnclosedInQuotes = quote;
-                dt.Clear();
-                bool firstLine = true;
-                while (!parser.EndOfData)
-                {
-                    string[] values = parser.ReadFields();
-                    int clm = dt.Columns.Count;   
+                string[] values = parser.ReadFields();
+                int clm = dt.Columns.Count;   
 
-                    // ヘッダー行は読み飛ばす
-                    if (header && firstLine)
-                    {
-                        firstLine = false;
-                        continue;
-                    }
+                // ヘッダー行は読み飛ばす
+                if (header && firstLine)
+                {
                     firstLine = false;
-                    DataRow row = dt.NewRow();
-                    // 項目の足りない行は、ない項目を空のままにする
-                    for (int i = 0; i < clm && i < values.Length; i++)
-                    {
-                        row[i] = values[i];
-                    }
-                    dt.Rows.Add(row);
+                    continue;
                 }
+                firstLine = false;
+                DataRow row = dt.NewRow();
+                // 項目の足りない行は、ない項目を空のままにする
+                for (int i = 0; i < clm && i < values.Length; i++)
+                {
+                    row[i] = values[i];
+                }
+                dt.Rows.Add(row);
             }
             csvRead = true;
             return true;

@@ -449,7 +449,7 @@ namespace vallelix
                 // explorer.exe are compared.
                 foreach (IWebBrowser2 ie in shellwindow)
                 {
-                    // A window on a virtual folder such as PC has no URL and is skipped.
+                    // A window on a virtual folder, such as This PC, has no URL and is skipped.
                     System.Uri uri;
                     if (Path.GetFileName(ie.FullName).ToUpper() == "EXPLORER.EXE" && System.Uri.TryCreate(ie.LocationURL, UriKind.Absolute, out uri))
                     {
