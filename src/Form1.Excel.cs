@@ -48,7 +48,7 @@ namespace vallelix
             Type objType = Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"));
             app = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(objType);
             book = app.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
-            sheet = ((Microsoft.Office.Interop.Excel.Worksheet)(book.Sheets[1]));
+            sheet = (Microsoft.Office.Interop.Excel.Worksheet)book.Sheets[1];
             Microsoft.Office.Interop.Excel.Range range = sheet.Range[sheet.Cells[1, 1], sheet.Cells[dgv.Rows.Count + 1, dgv.Columns.Count]];
             range.Value2 = values;
             range.Borders.LineStyle = true;
@@ -68,8 +68,8 @@ namespace vallelix
                     }
                     for (int j = startColumn; j <= dgv.Columns.Count; j++)
                     {
-                        g_msgForm.setParcent(((((row + j) + 2) * 100) / ((dgv.Rows.Count + 1) + dgv.Columns.Count)));
-                        if ((radio_Jun.Checked || (j != (dgv.Columns.Count - 1))))
+                        g_msgForm.setParcent((row + j + 2) * 100 / (dgv.Rows.Count + 1 + dgv.Columns.Count));
+                        if (radio_Jun.Checked || j != dgv.Columns.Count - 1)
                         {
                             string cellValue = sheet.Cells[row, j].Value;
                             if (int.TryParse(cellValue, out int number))

@@ -116,11 +116,10 @@ namespace vallelix
 
         private void numeric_tokutenLeave(object sender, EventArgs e)
         {
-            int ittoku;
-            decimal ten = ((NumericUpDown)sender).Value;
-            ittoku = int.Parse(ten.ToString());
-            ((NumericUpDown)sender).Value =SqlMng.convTokuten(ittoku);     
-            ((NumericUpDown)sender).Text = ((NumericUpDown)sender).Value.ToString();
+            NumericUpDown num = (NumericUpDown)sender;
+            int ittoku = int.Parse(num.Value.ToString());
+            num.Value = SqlMng.convTokuten(ittoku);
+            num.Text = num.Value.ToString();
         }
 
         private void numeric_ValueChanged(object sender, EventArgs e)
@@ -130,19 +129,20 @@ namespace vallelix
 
         private void juni_ValueChanged(object sender, EventArgs e)
         {
-            int num = int.Parse(((NumericUpDown)sender).Value.ToString());
-            if (num < 0)
+            NumericUpDown num = (NumericUpDown)sender;
+            int juni = int.Parse(num.Value.ToString());
+            if (juni < 0)
             {
-                ((NumericUpDown)sender).Value = 0;
-                ((NumericUpDown)sender).Text = "0";
+                num.Value = 0;
+                num.Text = "0";
             }
-            else if (num > 4)
+            else if (juni > 4)
             {
-                ((NumericUpDown)sender).Value = 4;
-                ((NumericUpDown)sender).Text = "4";
+                num.Value = 4;
+                num.Text = "4";
             }
 
-            setColor((NumericUpDown)sender);
+            setColor(num);
         }
 
 
@@ -779,10 +779,10 @@ namespace vallelix
                 g_msgForm.Dispose();
                 g_msgForm = null;
 
-                msg2Form newForm4 = new msg2Form();
-                newForm4.Location = new Point(this.Location.X + 290, this.Location.Y + 250);
-                newForm4.ShowDialog(this, "画像圧縮完了", "画像の圧縮が完了しました。", false, 3);
-                newForm4.Dispose();
+                msg2Form doneForm = new msg2Form();
+                doneForm.Location = new Point(this.Location.X + 290, this.Location.Y + 250);
+                doneForm.ShowDialog(this, "画像圧縮完了", "画像の圧縮が完了しました。", false, 3);
+                doneForm.Dispose();
             }
         }
 

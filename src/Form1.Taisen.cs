@@ -201,7 +201,7 @@ namespace vallelix
 
             /// 先頭５項目がヘッダー、以降が卓データ
             string[] head = new string[5];
-            string[] takuData = new string[32];
+            string[] takuData = new string[m_ObjAryCnt];
             int cnt = 0;
             foreach (string s in text.Split('\t'))
             {
@@ -696,7 +696,7 @@ namespace vallelix
             {
                 if (SqlMng.saveFileDialog(ref fileName, SqlMng.fileFilter.CSV_F, ref init.p_syukeifile, true))
                 {
-                    if (SqlMng.dataTableToCsv(fileName, (DataTable)itiran_datagrid.DataSource, true))
+                    if (SqlMng.dataTableToCsv(fileName, dt, true))
                     {
                         DialogResult res = MessageBox.Show("ファイルを出力しました。\r\n" + fileName + "\r\n表示しますか？", "ファイル出力完了", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                         if (res == DialogResult.Yes)

@@ -359,12 +359,10 @@ namespace vallelix
         // 得点変換処理
         private void numeric_tokutenLeave(object sender, EventArgs e)
         {
-            int tokuten;
-            decimal sourTokuten;
-            sourTokuten = ((NumericUpDown)sender).Value;
-            tokuten = int.Parse(sourTokuten.ToString());
-            ((NumericUpDown)sender).Value = SqlMng.convTokuten(tokuten);
-            ((NumericUpDown)sender).Text = ((NumericUpDown)sender).Value.ToString();
+            NumericUpDown num = (NumericUpDown)sender;
+            int tokuten = int.Parse(num.Value.ToString());
+            num.Value = SqlMng.convTokuten(tokuten);
+            num.Text = num.Value.ToString();
         }
 
 		private void numeric_ValueChanged(object sender, EventArgs e)
@@ -374,27 +372,28 @@ namespace vallelix
 		
 		private void juni_ValueChanged(object sender, EventArgs e)
 		{
-            int juni = int.Parse(((NumericUpDown)sender).Value.ToString());
+            NumericUpDown num = (NumericUpDown)sender;
+            int juni = int.Parse(num.Value.ToString());
 
             if (juni < 0)
             {
-                ((NumericUpDown)sender).Value = 0;
-                ((NumericUpDown)sender).Text = "0";
+                num.Value = 0;
+                num.Text = "0";
             }
             else if (4 < juni)
             {
-                ((NumericUpDown)sender).Value = 4;
-                ((NumericUpDown)sender).Text = "4";
+                num.Value = 4;
+                num.Text = "4";
             }
 			
-			setColor(sender as NumericUpDown);
+			setColor(num);
 		}
 		
 		private void taisenGazo_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
             if ((g_gazoForm == null) || (g_gazoForm.IsDisposed))
             {
-                g_gazoForm = new GazoForm(this, (Image)taisenGazo.BackgroundImage, f3_txtComm);
+                g_gazoForm = new GazoForm(this, taisenGazo.BackgroundImage, f3_txtComm);
             }
 
             g_gazoForm.Closed += new EventHandler(close_gazoForm);

@@ -123,7 +123,7 @@ namespace vallelix {
             // and b_capture stay, so a dropped image is still applied after a cancelled capture.
             if (g_capForm.b_shot) {
                 b_capture = true;
-                this.kekkaGazo.BackgroundImage = (Image)g_capForm.img;
+                this.kekkaGazo.BackgroundImage = g_capForm.img;
             }
             // Disposing and clearing the static field makes the next capture click build a fresh
             // form.
@@ -203,12 +203,10 @@ namespace vallelix {
 
             // One path, offered as a copy only.
             DataObject d = new DataObject(DataFormats.FileDrop, files);
-            DragDropEffects de = new DragDropEffects();
-            de = DragDropEffects.Copy;
 
             // Any failure during the drag is ignored and the form stays open.
             try {
-                this.kekkaGazo.DoDragDrop(d, de);
+                this.kekkaGazo.DoDragDrop(d, DragDropEffects.Copy);
             } catch (Exception) {
             }
         }

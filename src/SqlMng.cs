@@ -390,13 +390,10 @@ namespace vallelix
         // DB保存、取得用に文字列変換を行う
         public static string ConvStr(string str)
         {
-           
-            string strOut = str;
-
             // 「'」を「’」に変換する
-            if (strOut.IndexOf("'") >= 0)
+            if (str.IndexOf("'") >= 0)
             {
-                return strOut.Replace("'", "’");
+                return str.Replace("'", "’");
             }
 
             return str;
@@ -455,7 +452,7 @@ namespace vallelix
         static string c_delimStr = ",";
         public static bool dataTableToCsv(string filePath, DataTable dt, bool header)
         {
-            string delim = string.Empty; ;
+            string delim = string.Empty;
             List<int> listObject = new List<int>();
             using (var sw = new StreamWriter(filePath, false, Encoding.GetEncoding("Shift_JIS")))
             {
@@ -664,8 +661,7 @@ namespace vallelix
         // ******************** ヘッダーデータをDBから読み込んで、構造体に代入 *****************
         public static HeaderData readHeaderData(int baseid)
         {
-            HeaderData headerData;
-            headerData = new HeaderData();
+            HeaderData headerData = new HeaderData();
             headerData.BaseId = -1;
 
             using (SQLiteCommand cmd = new SQLiteCommand(SqlMng.dbConn))
@@ -903,8 +899,7 @@ namespace vallelix
         // ******************** 回戦データをDBから読み込んで、構造体に代入 *****************
         public static KaisenData readKaisenData(int baseid, int kaisenNo)
         {
-            KaisenData kaisenData;
-            kaisenData = new KaisenData();
+            KaisenData kaisenData = new KaisenData();
             kaisenData.BaseId = -1;
             kaisenData.KaisenNo = -1;
 
@@ -922,7 +917,7 @@ namespace vallelix
                     {
                         kaisenData.BaseId = baseid;
                         kaisenData.KaisenNo = kaisenNo;
-                        kaisenData.TagFlg = sdr[2].ToString() == "1" ? true : false;
+                        kaisenData.TagFlg = sdr[2].ToString() == "1";
                         kaisenData.BlockNum = int.Parse(sdr[3].ToString());
                         kaisenData.KaisenDt = DateTime.Parse(sdr[4].ToString());
                         kaisenData.SubTitle = sdr[5].ToString();
@@ -1191,8 +1186,7 @@ namespace vallelix
         // ******************** 卓データをDBから読み込んで、構造体に代入 *****************
         public static TakuData readTakuData(int baseid, int kaisenNo, int takuId)
         {
-            TakuData takuData;
-            takuData = new TakuData();
+            TakuData takuData = new TakuData();
             takuData.BaseId = -1;
             takuData.KaisenNo = -1;
             takuData.TakuId = -1;
@@ -1244,8 +1238,7 @@ namespace vallelix
         // *********************************** 卓画像読み込み *************************************
         public static TakuGData readTakuGazoData(TakuData td)
         {
-            TakuGData gazoData;
-            gazoData = new TakuGData();
+            TakuGData gazoData = new TakuGData();
             gazoData.BaseId = -1;
 
             using (SQLiteCommand cmd = new SQLiteCommand(SqlMng.dbConn))
@@ -1777,8 +1770,7 @@ namespace vallelix
         // ******************** 個人成績読込 ********************
         public static SenrekiData readKojinData(DateTime date, int kaisenNo)
         {
-            SenrekiData senrekiData;
-            senrekiData = new SenrekiData();
+            SenrekiData senrekiData = new SenrekiData();
             senrekiData.KaisenNo = -1;
 
             using (SQLiteCommand cmd = new SQLiteCommand(SqlMng.dbConn))
@@ -1800,7 +1792,7 @@ namespace vallelix
                         senrekiData.KaisenNo = int.Parse(sdr[3].ToString());
                         senrekiData.TakuId = int.Parse(sdr[4].ToString());
                         senrekiData.BlockNm = sdr[5].ToString();
-                        senrekiData.TagFlg = sdr[6].ToString() == "1" ? true : false;
+                        senrekiData.TagFlg = sdr[6].ToString() == "1";
                         senrekiData.SubTitle = sdr[7].ToString();
                         senrekiData.TakuNm = sdr[8].ToString();
                         senrekiData.TeamNm_1 = sdr[9].ToString();
@@ -1919,8 +1911,7 @@ namespace vallelix
         // *********************************** 個人成績画像読み込み *************************************
         public static SenrekiGData readGazoData(SenrekiData kj)
         {
-            SenrekiGData gazoData;
-            gazoData = new SenrekiGData();
+            SenrekiGData gazoData = new SenrekiGData();
             gazoData.KaisenNo = -1;
 
             using (SQLiteCommand cmd = new SQLiteCommand(SqlMng.dbConn))
@@ -2040,8 +2031,7 @@ namespace vallelix
             // 新用バイト文字列に対応する画像用
             System.Drawing.ImageConverter ict = new System.Drawing.ImageConverter();
             
-            List<TakuGData> gds = new List<TakuGData> {};
-            gds.Clear();
+            List<TakuGData> gds = new List<TakuGData>();
             TakuGData gd;
             // 自分で決めたクエリを走らせる
             using (SQLiteCommand cmd = new SQLiteCommand(SqlMng.dbConn))
@@ -2108,8 +2098,7 @@ namespace vallelix
             // 新用バイト文字列に対応する画像用
             System.Drawing.ImageConverter ict = new System.Drawing.ImageConverter();
 
-            List<SenrekiGData> gds = new List<SenrekiGData> { };
-            gds.Clear();
+            List<SenrekiGData> gds = new List<SenrekiGData>();
             SenrekiGData gd;
             // 自分で決めたクエリを走らせる
             using (SQLiteCommand cmd = new SQLiteCommand(SqlMng.dbConn))

@@ -52,7 +52,7 @@ namespace vallelix
 			return stDate;
 		}
 
-		public void setDate(DateTime dt)
+		public void setEdDate(DateTime dt)
 		{
 			edDate = dt;
 		}

@@ -75,14 +75,12 @@ namespace vallelix
         /// <returns></returns>
         public static String getTrimPath(String  stStr)
         {
-            String pStr = stStr;
-
             try
             {
                 // GetFullPath resolves a relative path against the process's current directory and
                 // normalizes separators, so the result can differ from the input even when no
                 // error occurs.
-                return Path.GetFullPath(pStr);
+                return Path.GetFullPath(stStr);
             }
             catch (Exception)
             {
@@ -167,44 +165,38 @@ namespace vallelix
                             // set it.
                             if (IsNumeric(strArray[1]))
                             {
-                                n = Int32.Parse(strArray[1]);
-                                p_cap_x = n;
-                            };
+                                p_cap_x = Int32.Parse(strArray[1]);
+                            }
                             break;
                         case "p_cap_y":                 // ' キャプチャー画面
                             if (IsNumeric(strArray[1]))
                             {
-                                n = Int32.Parse(strArray[1]);
-                                p_cap_y = n;
-                            };
+                                p_cap_y = Int32.Parse(strArray[1]);
+                            }
                             break;
                         case "p_cap_w":                 // ' キャプチャー画面
                             if (IsNumeric(strArray[1]))
                             {
-                                n = Int32.Parse(strArray[1]);
-                                p_cap_w = n;
-                            };
+                                p_cap_w = Int32.Parse(strArray[1]);
+                            }
                             break;
                         case "p_cap_h":                 // ' キャプチャー画面
                             if (IsNumeric(strArray[1]))
                             {
-                                n = Int32.Parse(strArray[1]);
-                                p_cap_h = n;
-                            };
+                                p_cap_h = Int32.Parse(strArray[1]);
+                            }
                             break;
                         case "p_cap_f":                 // ' キャプチャー画面
                             if (IsNumeric(strArray[1]))
                             {
-                                n = Int32.Parse(strArray[1]);
-                                p_cap_f = n;
-                            };
+                                p_cap_f = Int32.Parse(strArray[1]);
+                            }
                             break;
                         case "p_cap_cm":                 // ' キャプチャー画面
                             if (IsNumeric(strArray[1]))
                             {
-                                n = Int32.Parse(strArray[1]);
-                                p_cap_cm = n;
-                            };
+                                p_cap_cm = Int32.Parse(strArray[1]);
+                            }
                             break;
                         case "p_gazoFile":            // '画像出力フォルダ
                             p_gazoFile = strArray[1].Trim();
@@ -234,7 +226,7 @@ namespace vallelix
                                         p_gasitu = n;
                                     }
                                 }
-                            };
+                            }
                             break;
                     }
                 }
