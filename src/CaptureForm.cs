@@ -98,10 +98,10 @@ namespace vallelix
             if (b_temp)
             {
                 String fNm = Path.Combine(init.p_gazoFile, DateTime.Now.ToString("yyyyMMddHHmmss") + ".png");
-                int kIdx = 0;
+                int gasitu = 0;
                 try
                 {
-                    init.saveGazoData(fNm, null, ref kIdx, img, false, 0);
+                    init.saveGazoData(fNm, null, ref gasitu, img, false, 0);
                 }
                 catch (Exception ex)
                 {

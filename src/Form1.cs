@@ -946,10 +946,10 @@ namespace vallelix
 
         private void ticketBtn_Click(object sender, EventArgs e)
         {
-            int rtInt = SqlMng.getNewBaseId();
+            int newId = SqlMng.getNewBaseId();
             if (baseIdBtn.Text == "新規")
             {
-                baseIdBtn.Text = rtInt.ToString(c_IdFormat);
+                baseIdBtn.Text = newId.ToString(c_IdFormat);
             }
             try
             {

@@ -155,14 +155,14 @@ namespace vallelix {
             // The filter is PNG when init.p_gasitu is 2, otherwise JPEG, as saveGazoData writes; the
             // folder is also passed by ref.
             if (SqlMng.saveFileDialog(ref txt, (init.p_gasitu == 2) ? SqlMng.fileFilter.PNG_F : SqlMng.fileFilter.JPG_F, ref init.p_gazoFile, true)) {
-                int kIdx = 0;
-                init.saveGazoData(txt, null, ref kIdx, this.kekkaGazo.BackgroundImage, false, 0);
-                msg2Form f2 = new msg2Form();
+                int gasitu = 0;
+                init.saveGazoData(txt, null, ref gasitu, this.kekkaGazo.BackgroundImage, false, 0);
+                msg2Form doneForm = new msg2Form();
                 // Shown offset 125,150 from this form; a time of 5 becomes a 5000 ms timer that
                 // closes it.
-                f2.Location = new Point(this.Location.X + 125, this.Location.Y + 150);
-                f2.ShowDialog(this, "ファイル出力完了", "画像を出力しました。\r\nクリップボードへファイルパスを\r\n設定しました。\r\n \r\nCtrl + v でパス名をコピペ出来ます。", false, 5);
-                f2.Dispose();
+                doneForm.Location = new Point(this.Location.X + 125, this.Location.Y + 150);
+                doneForm.ShowDialog(this, "ファイル出力完了", "画像を出力しました。\r\nクリップボードへファイルパスを\r\n設定しました。\r\n \r\nCtrl + v でパス名をコピペ出来ます。", false, 5);
+                doneForm.Dispose();
             }
         }
 
@@ -195,9 +195,9 @@ namespace vallelix {
             // A timestamped name, unique per second; fNm is updated, so the next DelTmpFile
             // removes this file.
             this.fNm = init.p_gazoFile + "\\temp_" + DateTime.Now.ToString("yyyy年MM月dd日HH時mm分ss秒") + ".png";
-            int kIdx = 0;
+            int gasitu = 0;
             // The image is written to disk first, because a FileDrop carries only file paths.
-            init.saveGazoData(this.fNm, null, ref kIdx, this.kekkaGazo.BackgroundImage, true, 2);
+            init.saveGazoData(this.fNm, null, ref gasitu, this.kekkaGazo.BackgroundImage, true, 2);
 
             String[] files = new String[] { this.fNm };
 

@@ -1039,10 +1039,10 @@ namespace vallelix
                 {
                     while (sdr.Read())
                     {
-                        string strmTakuId = sdr[0].ToString();
-                        if (strmTakuId.Trim() != "")
+                        string strTakuId = sdr[0].ToString();
+                        if (strTakuId.Trim() != "")
                         {
-                            TakuID = int.Parse(strmTakuId);
+                            TakuID = int.Parse(strTakuId);
                         }
                     }
                 }
