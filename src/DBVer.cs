@@ -171,7 +171,14 @@ namespace vallelix
                     }
                 }
             }
-            if (fRst == true) { tran.Commit(); } else { tran.Rollback(); }
+            if (fRst == true)
+            {
+                tran.Commit();
+            }
+            else
+            {
+                tran.Rollback();
+            }
             SqlMng.dbConn.Close();
 
             return fRst;
